@@ -283,6 +283,11 @@ partial class oFilial: IDisposable {
     {
     }
 
+    private void Class_Terminate_VB6()
+    {
+        mvarDset = null;
+    }
+
     // Inicializa variáveis de classe e levanta variáveis e
     // objetos auxiliares
 
