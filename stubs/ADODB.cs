@@ -43,6 +43,12 @@ namespace ADODB
             for (int i = 0; !EOF && i < leitor.FieldCount; i++)
                 Fields[leitor.GetName(i)] = new Field { Value = leitor.GetValue(i) };
         }
+
+        // Execute has already closed the SQLite reader; Close lets go of the row that it read.
+        public void Close()
+        {
+            Fields.Clear();
+        }
     }
 
     public class Field

@@ -54,9 +54,11 @@ namespace CRSelFilial80.Tests
                   "INSERT INTO SIS_PERFIL_FILIAL VALUES ('01', 3, 'VENDAS'), ('01', 2, 'VENDAS'), ('02', 1, 'VENDAS'), ('01', 1, 'GERENCIA');" +
                   "INSERT INTO SIS_USUARIO_PERFIL VALUES ('ana', 'VENDAS');");
 
-            var oFil = Monta("01", 1, 1, 2, "ana");
+            var oFil = Monta("01", 3, 1, 2, "ana");
             Assert.Equal(0, oFil.Retorno);
-            Assert.Equal(2, oFil.NroFilial);
+            Assert.Equal(3, oFil.NroFilial);
+            Assert.Equal(1, Monta("01", 1, 1, 2, "ana").Retorno);
+            Assert.Equal(2, Monta("01", 3, 1, 2, "ana", true).NroFilial);
             Assert.Equal(1, Monta("01", 1, 1, 2, "rui").Retorno);
             Assert.Equal(1, Monta("01", 1, 1, 1, "rui").NroFilial);
         }

@@ -151,6 +151,7 @@ partial class oFilial: IDisposable {
 
         string lsSQLSet;
         object vbObject = null;
+        if (mvarDset != null) mvarDset.Close();
         mvarDset = null;
         //-----------------------------------------------------------------------------------------------------------------
         //| A estrutura lógica da montagem do Set Abaixo determina que se o usuário Logado não puder visualizar somente    |
@@ -191,6 +192,10 @@ partial class oFilial: IDisposable {
             lsSQLSet = lsSQLSet + " AND F.filNroFilial=PF.NroFilial";
             lsSQLSet = lsSQLSet + " AND F.filCodEmpresa=$[" + mfilCodEmpresa + "]";
             lsSQLSet = lsSQLSet + " AND (F.filHabilitado = %0 OR F.filHabilitado Is Null)";
+            if (!mvarTotalSet)
+            {
+                lsSQLSet = lsSQLSet + " AND F.filNroFilial =%" + Conversions.ToString((int)mfilNroFilial);
+            }
             lsSQLSet = lsSQLSet + " AND PF.CodPerfil IN";
             lsSQLSet = lsSQLSet + " (SELECT UP.CodPerfil FROM SIS_USUARIO_PERFIL UP";
 
@@ -285,6 +290,7 @@ partial class oFilial: IDisposable {
 
     private void Class_Terminate_VB6()
     {
+        if (mvarDset != null) mvarDset.Close();
         mvarDset = null;
     }
 
