@@ -175,7 +175,7 @@ partial class oFilial: IDisposable {
 
             if (!mvarTotalSet)
             {
-                lsSQLSet = lsSQLSet + " AND F.filNroFilial =%" + Conversions.ToString((int)mfilNroFilial);
+                lsSQLSet = lsSQLSet + " AND F.filNroFilial =%" + Conversions.ToString(mfilNroFilial);
             }
             else
             {
@@ -194,7 +194,7 @@ partial class oFilial: IDisposable {
             lsSQLSet = lsSQLSet + " AND (F.filHabilitado = %0 OR F.filHabilitado Is Null)";
             if (!mvarTotalSet)
             {
-                lsSQLSet = lsSQLSet + " AND F.filNroFilial =%" + Conversions.ToString((int)mfilNroFilial);
+                lsSQLSet = lsSQLSet + " AND F.filNroFilial =%" + Conversions.ToString(mfilNroFilial);
             }
             lsSQLSet = lsSQLSet + " AND PF.CodPerfil IN";
             lsSQLSet = lsSQLSet + " (SELECT UP.CodPerfil FROM SIS_USUARIO_PERFIL UP";
