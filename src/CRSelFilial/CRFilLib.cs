@@ -150,7 +150,6 @@ partial class oFilial: IDisposable {
 		{
 
         string lsSQLSet;
-        object vbObject = null;
         if (mvarDset != null) mvarDset.Close();
         mvarDset = null;
         //-----------------------------------------------------------------------------------------------------------------
@@ -201,18 +200,16 @@ partial class oFilial: IDisposable {
 
             lsSQLSet = lsSQLSet + " WHERE UP.CodUsuario=$[" + mUsrID + "])" + " ORDER BY F.filNroFilial ASC";
         }
-        var tmpSql = CRFilLib.oSql;
-        if (tmpSql.CR_Traduz(lsSQLSet, false))
+        if (CRFilLib.oSql.CR_Traduz(lsSQLSet, false))
         {
-          mvarDset = CRFilLib.goDBConexao.Execute(tmpSql.CR_SQLGerado, out vbObject, 0);
+          mvarDset = CRFilLib.goDBConexao.Execute(CRFilLib.oSql.CR_SQLGerado, out _, 0);
         }
         else
         {
-          SetSQLErro(tmpSql.CR_MsgErro + "\r\n" + tmpSql.CR_SQLGerado);
+          SetSQLErro(CRFilLib.oSql.CR_MsgErro + "\r\n" + CRFilLib.oSql.CR_SQLGerado);
           mvarRetorno = 2;
           return;
         }
-        tmpSql = null;
 
         // Verifica se existe ou não registros na Query.
         if (mvarDset.EOF)
